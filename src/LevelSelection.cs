@@ -1,0 +1,225 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Shows unlock state for levels 2 to 13 and starts a level by storing its wave count and loading
+/// its scene after a delay.
+/// </summary>
+public class LevelSelection : MonoBehaviour
+{
+    public GameObject lock2;
+    public GameObject lock3;
+    public GameObject lock4;
+    public GameObject lock5;
+    public GameObject lock6;
+    public GameObject lock7;
+    public GameObject lock8;
+    public GameObject lock9;
+    public GameObject lock10;
+    public GameObject lock11;
+    public GameObject lock12;
+    public GameObject lock13;
+    public GameObject loadingpanel;
+      
+    /// <summary>
+    /// Static, so the value outlives scene loads.
+    /// </summary>
+    public static int level = 0;
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Resets time scale in case the scene was reached from a paused game where it was 0.
+        Time.timeScale = 1;
+        // Key "LockN" set to 1 unlocks level N+1; a missing key reads as 0, so every level but the
+        // first stays locked.
+        if (PlayerPrefs.GetInt("Lock1") == 1)
+        {
+            lock2.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock2") == 1)
+        {
+            lock3.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock3") == 1)
+        {
+            lock4.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock4") == 1)
+        {
+            lock5.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock5") == 1)
+        {
+            lock6.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock6") == 1)
+        {
+            lock7.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock7") == 1)
+        {
+            lock8.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock8") == 1)
+        {
+            lock9.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock9") == 1)
+        {
+            lock10.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock10") == 1)
+        {
+            lock11.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock11") == 1)
+        {
+            lock12.SetActive(false);
+        }
+        if (PlayerPrefs.GetInt("Lock12") == 1)
+        {
+            lock13.SetActive(false);
+        }
+    }
+
+/// <summary>
+/// Each mission's levels 1 to 5 set "Waves" to 2 through 6, i.e. level number plus one.
+/// </summary>
+public void spiderlevel1()
+    {
+            PlayerPrefs.SetInt("Demo_1", 1);
+            PlayerPrefs.SetInt("Waves", 2);
+            StartCoroutine(Wait());
+    }
+    public void spiderlevel2()
+    {       
+            PlayerPrefs.SetInt("Demo_2", 1);
+            PlayerPrefs.SetInt("Waves", 3);
+            StartCoroutine(Wait());
+    }
+    public void spiderlevel3()
+    {
+            PlayerPrefs.SetInt("Demo_3", 1);
+            PlayerPrefs.SetInt("Waves", 4);
+            StartCoroutine(Wait());
+    }
+    public void spiderlevel4()
+    {
+            PlayerPrefs.SetInt("Demo_4", 1);
+            PlayerPrefs.SetInt("Waves", 5);
+            StartCoroutine(Wait());
+    }
+    public void spiderlevel5()
+    {
+            // Level 5 sets no "Demo_" flag, unlike levels 1 to 4.
+            PlayerPrefs.SetInt("Waves", 6);
+            StartCoroutine(Wait());
+    }
+/// <summary>
+/// Dog levels use "Demo_5" to "Demo_8" and load the "Demo 2" scene.
+/// </summary>
+public void doglevel1()
+    {       
+            PlayerPrefs.SetInt("Demo_5", 1);
+            PlayerPrefs.SetInt("Waves", 2);
+            StartCoroutine(Wait1());
+    }
+    public void doglevel2()
+    {       
+            PlayerPrefs.SetInt("Demo_6", 1);
+            PlayerPrefs.SetInt("Waves", 3);
+            StartCoroutine(Wait1());
+    }
+    public void doglevel3()
+    { 
+            PlayerPrefs.SetInt("Demo_7", 1);
+            PlayerPrefs.SetInt("Waves", 4);
+            StartCoroutine(Wait1());
+    }
+    public void doglevel4()
+    {       
+            PlayerPrefs.SetInt("Demo_8", 1);
+            PlayerPrefs.SetInt("Waves", 5);
+            StartCoroutine(Wait1());
+    }
+    public void doglevel5()
+    {       
+            PlayerPrefs.SetInt("Waves", 6);
+            StartCoroutine(Wait1());
+    }
+/// <summary>
+/// Wolf levels use "Demo_9" to "Demo_12" and load the "Demo 3" scene.
+/// </summary>
+public void wolflevel1()
+    {      
+            PlayerPrefs.SetInt("Demo_9", 1);
+            PlayerPrefs.SetInt("Waves", 2);
+            StartCoroutine(Wait2());
+    }
+    public void wolflevel2()
+    {       
+            PlayerPrefs.SetInt("Demo_10", 1);
+            PlayerPrefs.SetInt("Waves", 3);
+            StartCoroutine(Wait2());
+    }
+    public void wolflevel3()
+    {
+            PlayerPrefs.SetInt("Demo_11", 1);
+            PlayerPrefs.SetInt("Waves", 4);
+            StartCoroutine(Wait2());
+    }
+    public void wolflevel4()
+    {       
+            PlayerPrefs.SetInt("Demo_12", 1);
+            PlayerPrefs.SetInt("Waves", 5);
+            StartCoroutine(Wait2());
+    }
+    public void wolflevel5()
+    {        
+            PlayerPrefs.SetInt("Waves", 6);
+            StartCoroutine(Wait2());
+    }
+    /// <summary>
+    /// Shows the loading panel and an interstitial, then waits 3 seconds before loading the scene.
+    /// </summary>
+    IEnumerator Wait()
+    {
+        loadingpanel.SetActive(true);
+        if(Integration_Manager.Instance)
+        {
+            Integration_Manager.Instance.Admob_First();
+            Integration_Manager.Instance.Hide_Banner();
+        }
+        // WaitForSeconds uses scaled time, so this relies on Start having set timeScale to 1.
+        yield return new WaitForSeconds(3f);
+        SceneManager.LoadScene("Demo");
+    }
+    IEnumerator Wait1()
+    {
+        loadingpanel.SetActive(true);
+        if(Integration_Manager.Instance)
+        {
+            Integration_Manager.Instance.Admob_First();
+            Integration_Manager.Instance.Hide_Banner();
+        }
+        yield return new WaitForSeconds(3f);
+        SceneManager.LoadScene("Demo 2");
+    }
+    IEnumerator Wait2()
+    {
+        loadingpanel.SetActive(true);
+        if(Integration_Manager.Instance)
+        {
+            Integration_Manager.Instance.Admob_First();
+            Integration_Manager.Instance.Hide_Banner();
+        }
+        yield return new WaitForSeconds(3f);
+        SceneManager.LoadScene("Demo 3");
+    }
+    void Update()
+    {
+        
+    }
+}
