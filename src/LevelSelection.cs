@@ -32,53 +32,53 @@ public class LevelSelection : MonoBehaviour
     {
         // Resets time scale in case the scene was reached from a paused game where it was 0.
         Time.timeScale = 1;
-        // Key "LockN" set to 1 unlocks level N+1; a missing key reads as 0, so every level but the
-        // first stays locked.
-        if (PlayerPrefs.GetInt("Lock1") == 1)
+        // Key "Demo_N" is set to 1 when its level is started and unlocks the next level, hiding
+        // lockN+1; a missing key reads as 0, so every level but the first stays locked.
+        if (PlayerPrefs.GetInt("Demo_1") == 1)
         {
             lock2.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock2") == 1)
+        if (PlayerPrefs.GetInt("Demo_2") == 1)
         {
             lock3.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock3") == 1)
+        if (PlayerPrefs.GetInt("Demo_3") == 1)
         {
             lock4.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock4") == 1)
+        if (PlayerPrefs.GetInt("Demo_4") == 1)
         {
             lock5.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock5") == 1)
+        if (PlayerPrefs.GetInt("Demo_5") == 1)
         {
             lock6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock6") == 1)
+        if (PlayerPrefs.GetInt("Demo_6") == 1)
         {
             lock7.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock7") == 1)
+        if (PlayerPrefs.GetInt("Demo_7") == 1)
         {
             lock8.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock8") == 1)
+        if (PlayerPrefs.GetInt("Demo_8") == 1)
         {
             lock9.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock9") == 1)
+        if (PlayerPrefs.GetInt("Demo_9") == 1)
         {
             lock10.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock10") == 1)
+        if (PlayerPrefs.GetInt("Demo_10") == 1)
         {
             lock11.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock11") == 1)
+        if (PlayerPrefs.GetInt("Demo_11") == 1)
         {
             lock12.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("Lock12") == 1)
+        if (PlayerPrefs.GetInt("Demo_12") == 1)
         {
             lock13.SetActive(false);
         }

@@ -132,4 +132,16 @@ public class GameTests
         Program.Run("puuse");
         Assert.Contains("x=2 ", Program.Run("wait 1"));
     }
+
+    [Fact]
+    public void StartingALevelUnlocksTheNext()
+    {
+        Assert.Contains("lock2", Active(Program.Run("next")));
+        Program.Run("spiderlevel1");
+        Program.Run("wait 3");
+        Program.Run("home");
+        var locks = Active(Program.Run("next"));
+        Assert.DoesNotContain("lock2", locks);
+        Assert.Contains("lock3", locks);
+    }
 }
