@@ -173,7 +173,7 @@ namespace UnityEngine.SceneManagement
         public static void Frame(float seconds)
         {
             Time.deltaTime = seconds * Time.timeScale;
-            foreach (var script in objects.ToArray().Where(o => o.activeSelf).SelectMany(o => o.scripts))
+            foreach (var script in ActiveScripts())
                 script.Send("Update");
             foreach (var routine in routines.Keys.ToArray())
                 if ((routines[routine] -= Time.deltaTime) <= 0)
@@ -181,6 +181,8 @@ namespace UnityEngine.SceneManagement
             if (pending != null)
                 Load();
         }
+
+        static List<MonoBehaviour> ActiveScripts() => objects.Where(o => o.activeSelf).SelectMany(o => o.scripts).ToList();
 
         internal static void Step(IEnumerator routine)
         {
@@ -199,7 +201,7 @@ namespace UnityEngine.SceneManagement
             objects.Clear();
             routines.Clear();
             buildScene(loadedScene);
-            var awake = objects.Where(o => o.activeSelf).SelectMany(o => o.scripts).ToList();
+            var awake = ActiveScripts();
             awake.ForEach(script => script.Send("OnEnable"));
             awake.ForEach(script => script.Send("Start"));
         }
