@@ -91,31 +91,31 @@ public void spiderlevel1()
     {
             PlayerPrefs.SetInt("Demo_1", 1);
             PlayerPrefs.SetInt("Waves", 2);
-            StartCoroutine(Wait());
+            StartCoroutine(LoadSpiderLevel());
     }
     public void spiderlevel2()
     {       
             PlayerPrefs.SetInt("Demo_2", 1);
             PlayerPrefs.SetInt("Waves", 3);
-            StartCoroutine(Wait());
+            StartCoroutine(LoadSpiderLevel());
     }
     public void spiderlevel3()
     {
             PlayerPrefs.SetInt("Demo_3", 1);
             PlayerPrefs.SetInt("Waves", 4);
-            StartCoroutine(Wait());
+            StartCoroutine(LoadSpiderLevel());
     }
     public void spiderlevel4()
     {
             PlayerPrefs.SetInt("Demo_4", 1);
             PlayerPrefs.SetInt("Waves", 5);
-            StartCoroutine(Wait());
+            StartCoroutine(LoadSpiderLevel());
     }
     public void spiderlevel5()
     {
             // Level 5 sets no "Demo_" flag, unlike levels 1 to 4.
             PlayerPrefs.SetInt("Waves", 6);
-            StartCoroutine(Wait());
+            StartCoroutine(LoadSpiderLevel());
     }
 /// <summary>
 /// Dog levels use "Demo_5" to "Demo_8" and load the "Demo 2" scene.
@@ -124,30 +124,30 @@ public void doglevel1()
     {       
             PlayerPrefs.SetInt("Demo_5", 1);
             PlayerPrefs.SetInt("Waves", 2);
-            StartCoroutine(Wait1());
+            StartCoroutine(LoadDogLevel());
     }
     public void doglevel2()
     {       
             PlayerPrefs.SetInt("Demo_6", 1);
             PlayerPrefs.SetInt("Waves", 3);
-            StartCoroutine(Wait1());
+            StartCoroutine(LoadDogLevel());
     }
     public void doglevel3()
     { 
             PlayerPrefs.SetInt("Demo_7", 1);
             PlayerPrefs.SetInt("Waves", 4);
-            StartCoroutine(Wait1());
+            StartCoroutine(LoadDogLevel());
     }
     public void doglevel4()
     {       
             PlayerPrefs.SetInt("Demo_8", 1);
             PlayerPrefs.SetInt("Waves", 5);
-            StartCoroutine(Wait1());
+            StartCoroutine(LoadDogLevel());
     }
     public void doglevel5()
     {       
             PlayerPrefs.SetInt("Waves", 6);
-            StartCoroutine(Wait1());
+            StartCoroutine(LoadDogLevel());
     }
 /// <summary>
 /// Wolf levels use "Demo_9" to "Demo_12" and load the "Demo 3" scene.
@@ -156,35 +156,35 @@ public void wolflevel1()
     {      
             PlayerPrefs.SetInt("Demo_9", 1);
             PlayerPrefs.SetInt("Waves", 2);
-            StartCoroutine(Wait2());
+            StartCoroutine(LoadWolfLevel());
     }
     public void wolflevel2()
     {       
             PlayerPrefs.SetInt("Demo_10", 1);
             PlayerPrefs.SetInt("Waves", 3);
-            StartCoroutine(Wait2());
+            StartCoroutine(LoadWolfLevel());
     }
     public void wolflevel3()
     {
             PlayerPrefs.SetInt("Demo_11", 1);
             PlayerPrefs.SetInt("Waves", 4);
-            StartCoroutine(Wait2());
+            StartCoroutine(LoadWolfLevel());
     }
     public void wolflevel4()
     {       
             PlayerPrefs.SetInt("Demo_12", 1);
             PlayerPrefs.SetInt("Waves", 5);
-            StartCoroutine(Wait2());
+            StartCoroutine(LoadWolfLevel());
     }
     public void wolflevel5()
     {        
             PlayerPrefs.SetInt("Waves", 6);
-            StartCoroutine(Wait2());
+            StartCoroutine(LoadWolfLevel());
     }
     /// <summary>
     /// Shows the loading panel and an interstitial, then waits 3 seconds before loading the scene.
     /// </summary>
-    IEnumerator Wait()
+    IEnumerator LoadSpiderLevel()
     {
         loadingpanel.SetActive(true);
         if(Integration_Manager.Instance)
@@ -196,7 +196,7 @@ public void wolflevel1()
         yield return new WaitForSeconds(3f);
         SceneManager.LoadScene("Demo");
     }
-    IEnumerator Wait1()
+    IEnumerator LoadDogLevel()
     {
         loadingpanel.SetActive(true);
         if(Integration_Manager.Instance)
@@ -207,7 +207,7 @@ public void wolflevel1()
         yield return new WaitForSeconds(3f);
         SceneManager.LoadScene("Demo 2");
     }
-    IEnumerator Wait2()
+    IEnumerator LoadWolfLevel()
     {
         loadingpanel.SetActive(true);
         if(Integration_Manager.Instance)
